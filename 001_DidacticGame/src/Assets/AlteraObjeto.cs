@@ -24,7 +24,7 @@ public class AlteraObjeto{
 	public int espacoEntre; /*Espaco entre cada botão. O Valor é somado com a
 	dimensão do botão (*tamanho*)*/
 
-	public virtual void Init(){}
+	public virtual void Init(){ TrocaObjeto(atual); }//Mostra o objeto atual e esconde os outros
 
 public virtual void TrocaObjeto(int s){
 		for(int a=0; a<objetos.Length; a++)
