@@ -38,6 +38,7 @@ public struct Quaternion {
 public record struct Rect(float x, float y, float width, float height) {
 	public Vector2 center => new(x + width/2, y + height/2);
 	public bool Contains(Vector2 p) => p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
+	public override string ToString() => $"({x}, {y}, {width}, {height})";
 }
 
 public class Transform {
