@@ -89,9 +89,9 @@ public static class Exemplo {
 		var j = p.AddComponent<jogo>();
 		p.AddComponent<Dicas>().dicas = Lista("Dica ", 5, d => d);
 		p.AddComponent<Drag>().dragabble = true;
-		j.skinLegenda = new GUISkin { name = "skinLegenda" };
-		j.generos = Lista("genero", 2, Skin);
-		j.imagem = new Texture2D { name = "imagem" };
+		j.skinLegenda = Arte<GUISkin>("skinLegenda");
+		j.generos = Lista("genero", 2, Arte<GUISkin>);
+		j.imagem = Arte<Texture2D>("imagem");
 		j.boca = new[] { Objeto("bocaFeminina"), Objeto("bocaMasculina") };
 		j.trocaPele = Textura("pele", 4, 140, Objeto("cabeca"));
 		j.trocaNariz = Troca("nariz", 3, 220);
@@ -104,15 +104,15 @@ public static class Exemplo {
 		j.trocaRoupa = Troca("roupa", 2, 545);
 	}
 
-	static AlteraTextura Textura(string nome, int n, int y, GameObject objeto) => new AlteraTextura { texturas = Lista(nome, n, Skin),
-		materiais = Lista(nome, n, m => new Material { name = m }), posicaoInicial = new Vector2(20, y), tamanho = 30, espacoEntre = 5, linhas = 1, objeto = objeto };
+	static AlteraTextura Textura(string nome, int n, int y, GameObject objeto) => new AlteraTextura { texturas = Lista(nome, n, Arte<GUISkin>),
+		materiais = Lista(nome, n, Arte<Material>), posicaoInicial = new Vector2(20, y), tamanho = 30, espacoEntre = 5, linhas = 1, objeto = objeto };
 
-	static AlteraObjeto Troca(string nome, int n, int y) => new AlteraObjeto { texturas = Lista(nome, n, Skin),
+	static AlteraObjeto Troca(string nome, int n, int y) => new AlteraObjeto { texturas = Lista(nome, n, Arte<GUISkin>),
 		objetos = Lista(nome, n, Objeto), posicaoInicial = new Vector2(20, y), tamanho = 30, espacoEntre = 5 };
 
 	static T[] Lista<T>(string nome, int n, Func<string, T> cria) => Enumerable.Range(0, n).Select(a => cria(nome + a)).ToArray();
 
-	static GUISkin Skin(string nome) => new GUISkin { name = nome };
+	static T Arte<T>(string nome) where T : UnityEngine.Object, new() => new T { name = nome };//Arte em branco, so com nome
 
 	static GameObject Objeto(string nome) {
 		var objeto = new GameObject(nome);
