@@ -7,8 +7,6 @@ using Xunit;
 public class Testes {//Joga pelo exemplo, com os niveis como o programa os monta
 
 	static string Joga(params string[] linhas) {//Tudo o que o jogo escreveu
-		Dicas.dicasUtilizadas = 0;//Estaticos como num processo novo
-		jogo.vetorPalpite = new int[7];
 		var saida = new StringWriter();
 		Console.SetOut(saida);
 		Exemplo.Executa(new StringReader(string.Join("\n", linhas)));
@@ -78,6 +76,7 @@ public class Testes {//Joga pelo exemplo, com os niveis como o programa os monta
 		Assert.Contains("rotulo \"Voce acertou: 71%\"", fim);
 		Assert.Contains("objeto Main Camera posicao", fim);
 		Assert.StartsWith("== menuPRINCIPAL", Tela([.. marie, "Fim", "Menu"]));
+		Assert.Contains("Voce acertou: 71%", Tela([.. marie, "131 70", "Fim", "Menu", .. marie, "Fim"]));//Nova rodada, palpites do zero
 	}
 
 	[Theory]
@@ -96,6 +95,7 @@ public class Testes {//Joga pelo exemplo, com os niveis como o programa os monta
 		Assert.Contains("Dica 4", cinco);
 		Assert.DoesNotContain("botao padrao \"Dicas\"", cinco);
 		Assert.DoesNotContain("Dica", Tela([.. chuck, "Dicas", "Fim"]));
+		Assert.DoesNotContain("Dica 0", Tela([.. chuck, "Dicas", "Fim", "Menu", .. chuck]));//Nova rodada, dicas do zero
 	}
 
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class Dicas : MonoBehaviour {
 	
-	public static int dicasUtilizadas=0;//Indica o quanto de dicas foram utilizadas
+	public int dicasUtilizadas=0;//Indica o quanto de dicas foram utilizadas
 	
 	public string[] dicas;
 	

@@ -22,7 +22,7 @@ public class jogo : MonoBehaviour {
     
     
 	public static int[] vetorRespostas = new int[7];//Vetor com as respostas certas
-	public static int[] vetorPalpite = new int[7];//Vetor com os palpites
+	public int[] vetorPalpite = new int[7];//Vetor com os palpites
 	
     public jogo(){// Construtor padrão
         generos = new GUISkin[2];
