@@ -65,31 +65,31 @@ public class menuPRINCIPAL : MonoBehaviour {
 			
 			GUI.Label( new Rect( 300,40,400,100) , titulo);//Titulo
 		
-			int row1 = 100;
-			int row2 = 500;
-			int col1 = 150;
-			int col2 = 400;
-			int col3 = 550;
+			int col1 = 100;
+			int col2 = 500;
+			int row1 = 150;
+			int row2 = 400;
+			int row3 = 550;
 			
 			GUI.skin.label.fontSize = 40;
 			
 			string t1 = "ARTE 2D:" + "\n\n\n\t- Paulo R. Souza" +"\n\n\n\t- Marcos  T. N. Lima" + "\n\n\n\t- Renata D. Costa";
-			GUI.Label( new Rect(row1, col1, 500, 500), t1);//Nomes dos artistas 2d
+			GUI.Label( new Rect(col1, row1, 500, 500), t1);//Nomes dos artistas 2d
 			
 			string t2 = "MODELAGEM:" +"\n\n\n\t- Helena S. Prado";
-			GUI.Label( new Rect(row1, col2, 500, 500), t2);//Nomes dos modulistas
+			GUI.Label( new Rect(col1, row2, 500, 500), t2);//Nomes dos modulistas
 
 			string t3 = "PROGRAMADORES:" +"\n\n\n\t- Bruno C. Almeida" +"\n\n\n\t- Laura F. Teixeira";
-			GUI.Label( new Rect(row2, col1, 500, 500), t3);//Nomes dos programadores
+			GUI.Label( new Rect(col2, row1, 500, 500), t3);//Nomes dos programadores
 			
 			string t4 = "GAME DESIGNER:" + "\n\n\n\t- Rafael M. Duarte";
-			GUI.Label( new Rect(row2, col2, 500, 500), t4);//Nomes do designer
+			GUI.Label( new Rect(col2, row2, 500, 500), t4);//Nomes do designer
 			
 			string t5 = "SONORIZAÇAO:" +"\n\n\n\t- Diego Tavares";
-			GUI.Label( new Rect(row1, col3, 500, 500), t5);//Nomes do sonorizador
+			GUI.Label( new Rect(col1, row3, 500, 500), t5);//Nomes do sonorizador
 			
 			string t6 = "AGRADECIMENTO:" +"\n\n\n\t- Carlos Mendes";
-			GUI.Label( new Rect(row2, col3, 500, 500), t6);//Nomes do professor agradecido
+			GUI.Label( new Rect(col2, row3, 500, 500), t6);//Nomes do professor agradecido
 
 			GUI.skin = skinBotoes;//Seta o a skin dos botões
 			GUI.skin.button.fontSize = 30;//Seta o tamanho dos fontes dos botões
